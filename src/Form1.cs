@@ -257,7 +257,7 @@ namespace MaterialEstimateTool
                 // Fit uses the smaller of the two axis ratios so the whole image is visible; fill
                 // flips the comparison to use the larger one. When the ratios are equal the
                 // height-based branch is taken.
-                int sign = widthScale.CompareTo(heightScale);
+                int sign = heightScale.CompareTo(widthScale);
                 if (isFill)
                 {
                     sign *= -1;

@@ -109,7 +109,9 @@ namespace MaterialEstimateTool
             m_isImgDirty = false;
 
             m_bandData.Clear();
-            updateBandWidth();
+            // A new band width also needs a new pen and cursor image, as after a settings change.
+            if (updateBandWidth())
+                updateSettings();
             return true;
         }
 
