@@ -161,6 +161,7 @@ namespace MaterialEstimateTool
         {
             VersionBox dlg = new VersionBox();
             dlg.ShowDialog();
+            dlg.Dispose();
         }
 
 
@@ -168,6 +169,7 @@ namespace MaterialEstimateTool
         {
             DefSetting dlg = new DefSetting();
             dlg.ShowDialog(this);
+            dlg.Dispose();
 
             // 計算
             calculation();
@@ -458,6 +460,7 @@ namespace MaterialEstimateTool
             // ダイアログを開く
             if (SFDialog.ShowDialog() != DialogResult.OK)
             {
+                SFDialog.Dispose();
                 return;
             }
 
@@ -571,6 +574,7 @@ namespace MaterialEstimateTool
             {
                 MessageBox.Show(ex.ToString());
             }
+            SFDialog.Dispose();
         }
 
         private void ToolStripMenuItemExit_Click(object sender, EventArgs e)

@@ -44,6 +44,11 @@ namespace MaterialEstimateTool
                     m_penBand.Dispose();
                     m_penBand = null;
                 }
+                if (m_imageCursor != null)
+                {
+                    m_imageCursor.Dispose();
+                    m_imageCursor = null;
+                }
             }
         }
         #endregion
@@ -109,6 +114,7 @@ namespace MaterialEstimateTool
             m_isImgDirty = false;
 
             m_bandData.Clear();
+            m_cursorPointBands = new List<Band>();
             // A new band width also needs a new pen and cursor image, as after a settings change.
             if (updateBandWidth())
                 updateSettings();
@@ -157,6 +163,7 @@ namespace MaterialEstimateTool
             // Bands are already painted into m_image and were saved with it, so dropping them
             // avoids painting them twice.
             m_bandData.Clear();
+            m_cursorPointBands = new List<Band>();
             return true;
         }
         #endregion
@@ -181,8 +188,10 @@ namespace MaterialEstimateTool
         #region 設定値が更新された時
         public void updateSettings()
         {
-            // The old pen and cursor image are replaced without being disposed.
+            // The old pen and cursor image are disposed before they are replaced.
+            m_penBand.Dispose();
             m_penBand = BuildBandPen();
+            m_imageCursor.Dispose();
             m_imageCursor = BuildCursorImage(false);
             // Recomputes which bands lie under the cursor, since band size may have changed.
             SetCursorPoint(m_cursorPoint, false);
@@ -429,6 +438,7 @@ namespace MaterialEstimateTool
                 pt1.X += widthHarf ;
                 graphics.DrawLine(drawPen, pt0, pt1);
             }
+            drawPen.Dispose();
         }
         #endregion
 

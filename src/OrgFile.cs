@@ -36,19 +36,16 @@ namespace MaterialEstimateTool
         {
             Image loadedImage = null;
             #region ファイル画像の読込
-            // FileStream throws on a missing or locked file; the catch below covers only decoding.
-            using (var fileStream = new System.IO.FileStream(imagePath, System.IO.FileMode.Open))
+            // A missing, locked or read-only file returns null as a file that is no image does.
+            try
             {
-                try
-                {
-                    // The image is read from a stream closed right after, and GDI+ may need that
-                    // stream for later use of the image.
-                    loadedImage = Image.FromStream(fileStream);
-                }
-                catch (Exception)
-                {
-                    return null;
-                }
+                // GDI+ reads the stream for the image's whole life, so the image gets a copy of the
+                // file in memory that stays open with it.
+                loadedImage = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(imagePath)));
+            }
+            catch (Exception)
+            {
+                return null;
             }
             #endregion
 

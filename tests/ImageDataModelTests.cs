@@ -37,13 +37,14 @@ namespace MaterialEstimateTool.Tests
         }
 
         [Fact]
-        public void LoadImageRefusesAFileThatIsNotAnImage()
+        public void LoadImageRefusesAFileThatIsNotAnImageOrIsMissing()
         {
             string path = Path.Combine(folder, "notes.jpg");
             File.WriteAllText(path, "not an image");
 
             Assert.False(model.LoadImage(path));
             Assert.Null(model.image);
+            Assert.False(model.LoadImage(Path.Combine(folder, "missing.jpg")));
         }
 
         [Fact]
@@ -95,6 +96,22 @@ namespace MaterialEstimateTool.Tests
                 Color pixel = saved.GetPixel(500, 150);
                 Assert.True(pixel.R > 200 && pixel.G < 60 && pixel.B > 200, pixel.ToString());
             }
+        }
+
+        [Fact]
+        public void SavingOrLoadingLeavesNoBandUnderTheCursor()
+        {
+            Point tree = new Point(500, 150);
+            LoadAndMark(tree);
+
+            // The window paints the cursor band only while no band lies under the cursor.
+            Assert.True(model.SaveImage(Path.Combine(folder, "saved.jpg")));
+            Assert.Empty(model.cursorPointBands);
+
+            model.SetCursorPoint(tree, true);
+            Properties.Settings.Default.sectionalArea = 0;
+            Assert.True(model.LoadImage(WriteJpeg(1000, 300)));
+            Assert.Empty(model.cursorPointBands);
         }
 
         [Fact]

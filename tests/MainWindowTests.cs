@@ -44,6 +44,20 @@ namespace MaterialEstimateTool.Tests
         }
 
         [Fact]
+        public void OpenedImageIsFittedWholeAndCentredInTheView()
+        {
+            Size view = Dialogs.Find(form, "pictureBox1").Size;
+
+            // An image narrower than the view is fitted to the view's height.
+            form.Open(WriteJpeg(300, 1000));
+
+            Rectangle drawn = form.DrawRect;
+            Assert.Equal(view.Height, drawn.Height);
+            Assert.Equal((int)System.Math.Round(300.0 * view.Height / 1000), drawn.Width);
+            Assert.Equal((view.Width - drawn.Width) / 2, drawn.X);
+        }
+
+        [Fact]
         public void ConstantsDialogChangesTheSettingsFiguresAndBandWidth()
         {
             form.Open(WriteJpeg(1000, 300));

@@ -98,5 +98,13 @@ namespace MaterialEstimateTool.Tests
         {
             get { return (ImageDataModel)typeof(Form1).GetField("m_daatModel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this); }
         }
+
+        /// <summary>
+        /// Where the picture box paints the image.
+        /// </summary>
+        public Rectangle DrawRect
+        {
+            get { return (Rectangle)typeof(Form1).GetField("m_drawRect", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this); }
+        }
     }
 }
