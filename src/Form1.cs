@@ -18,7 +18,7 @@ namespace MaterialEstimateTool
         private bool m_isLDraging;
         private Point m_beginLDragLocation;
         private Point m_beginLDragImgDrawLocation;
-        private ImageDataModel m_daatModel;
+        private ImageDataModel m_dataModel;
         private Rectangle m_drawRect;
 
         private Calculation calc = new Calculation();
@@ -27,7 +27,7 @@ namespace MaterialEstimateTool
         {
             InitializeComponent();
 
-            m_daatModel = new ImageDataModel();
+            m_dataModel = new ImageDataModel();
             m_drawRect = Rectangle.Empty;
         }
 
@@ -35,7 +35,7 @@ namespace MaterialEstimateTool
         {
             if (disposing)
             {
-                m_daatModel.Dispose();
+                m_dataModel.Dispose();
             }
             if (disposing && (components != null))
             {
@@ -80,7 +80,7 @@ namespace MaterialEstimateTool
         protected void LoadImageFile(string filePath)
         {
             bool ret;
-            ret = m_daatModel.LoadImage(filePath);
+            ret = m_dataModel.LoadImage(filePath);
             if (!ret)
             {
                 return;
@@ -101,7 +101,7 @@ namespace MaterialEstimateTool
         /// <returns>true：保存成功、false：保存失敗</returns>
         protected bool SaveImageFile(string filePath)
         {
-            if (m_daatModel.image == null)
+            if (m_dataModel.image == null)
             {
                 return false;
             }
@@ -117,7 +117,7 @@ namespace MaterialEstimateTool
                 }
             }
 
-            m_daatModel.SaveImage(filePath);
+            m_dataModel.SaveImage(filePath);
             pictureBox1.Invalidate();
 
             return true;
@@ -130,7 +130,7 @@ namespace MaterialEstimateTool
         protected bool ClosedChck()
         {
             // Closing needs confirmation only when the model reports unsaved edits.
-            if (!m_daatModel.IsEditing)
+            if (!m_dataModel.IsEditing)
             {
                 return true;
             }
@@ -416,13 +416,13 @@ namespace MaterialEstimateTool
                 return;
             }
 
-            m_daatModel.Close();
+            m_dataModel.Close();
             pictureBox1.Invalidate();
         }
 
         private void ToolStripMenuItemSave_Click(object sender, EventArgs e)
         {
-            SaveImageFile(m_daatModel.loadedImagePath);
+            SaveImageFile(m_dataModel.loadedImagePath);
         }
 
         private void ToolStripMenuItemSaveAs_Click(object sender, EventArgs e)
@@ -430,7 +430,7 @@ namespace MaterialEstimateTool
             using (var SFDialog = new SaveFileDialog())
             {
                 SFDialog.Filter = "Jpegファイル(*.jpg;*.jpeg)|*.jpg;*.jpeg|すべてのファイル(*.*)|*.*";
-                SFDialog.FileName = Path.GetFileName(m_daatModel.loadedImagePath);
+                SFDialog.FileName = Path.GetFileName(m_dataModel.loadedImagePath);
                 DialogResult dr = SFDialog.ShowDialog();
                 if (dr != DialogResult.OK)
                 {
@@ -444,7 +444,7 @@ namespace MaterialEstimateTool
         private void toolStripMenuCSVOut_Click(object sender, EventArgs e)
         {
             // データチェック
-            if (m_daatModel.bandsAll.Count == 0)
+            if (m_dataModel.bandsAll.Count == 0)
             {
             MessageBox.Show("出力データがありません。");
                 return;
@@ -453,7 +453,7 @@ namespace MaterialEstimateTool
             // ファイル保存ダイアログの作成
             var SFDialog = new SaveFileDialog();
             // 初期ファイル名
-            string f_name = Path.GetFileNameWithoutExtension(m_daatModel.loadedImagePath);
+            string f_name = Path.GetFileNameWithoutExtension(m_dataModel.loadedImagePath);
             SFDialog.FileName = f_name + ".csv";
             // ファイルの絞り込み条件
             SFDialog.Filter = "csvファイル(*.csv)|*.csv|すべてのファイル(*.*)|*.*";
@@ -475,7 +475,7 @@ namespace MaterialEstimateTool
                     // Each band is one clicked tree; a half tree adds 0.5, so for example three
                     // full trees and two half trees give 4.
                     double sheets = 0;
-                    foreach (Band item in m_daatModel.bandsAll)
+                    foreach (Band item in m_dataModel.bandsAll)
                     {
                         if (item.isHarf)
                         {  // 半樹木の場合
@@ -661,7 +661,7 @@ namespace MaterialEstimateTool
                 {
                     Point ptClient = pictureBox1.PointToClient(this.PointToScreen(e.Location));
                     Point imgPoint = PictureBox1PointToImagePoint(ptClient);
-                    if (m_daatModel.SetCursorPoint(imgPoint, false))
+                    if (m_dataModel.SetCursorPoint(imgPoint, false))
                     {
                         pictureBox1.Invalidate();
                     }
@@ -676,7 +676,7 @@ namespace MaterialEstimateTool
 
         private void PictureBox1_MouseLeave(object sender, EventArgs e)
         {
-            if (m_daatModel.SetCursorPoint(new Point(-1, -1), false))
+            if (m_dataModel.SetCursorPoint(new Point(-1, -1), false))
             {
                 pictureBox1.Invalidate();
             }
@@ -732,7 +732,7 @@ namespace MaterialEstimateTool
 
             {
                 Point imgPoint = PictureBox1PointToImagePoint(e.Location);
-                if (m_daatModel.SetCursorPoint(imgPoint, false))
+                if (m_dataModel.SetCursorPoint(imgPoint, false))
                 {
                     pictureBox1.Invalidate();
                 }
@@ -746,7 +746,7 @@ namespace MaterialEstimateTool
                 if (m_isLClicking)
                 {
                     Point imgPoint = PictureBox1PointToImagePoint(e.Location);
-                    if (m_daatModel.SetCursorPoint(imgPoint, true))
+                    if (m_dataModel.SetCursorPoint(imgPoint, true))
                     {
                         pictureBox1.Invalidate();
                     }
@@ -766,7 +766,7 @@ namespace MaterialEstimateTool
             toolStripStatusLabel1.Text = "";
 
             double sheets = 0;
-            foreach (Band item in m_daatModel.bandsAll) {
+            foreach (Band item in m_dataModel.bandsAll) {
                 if (item.isHarf)
                 {  // 半樹木の場合
                     sheets += 0.5;
@@ -805,21 +805,21 @@ namespace MaterialEstimateTool
         /// <returns>元画像</returns>
         private Image BaseImage()
         {
-            if (m_daatModel == null)
+            if (m_dataModel == null)
             {
                 return null;
             }
 
-            return m_daatModel.image;
+            return m_dataModel.image;
         }
 
         public bool settingChanged()
         {
-            bool ret = m_daatModel.updateBandWidth();
+            bool ret = m_dataModel.updateBandWidth();
             if (ret)
             {
-                m_daatModel.updateSettings();
-                m_daatModel.RedrawAllBands();
+                m_dataModel.updateSettings();
+                m_dataModel.RedrawAllBands();
             }
             return ret;
         }
@@ -840,7 +840,7 @@ namespace MaterialEstimateTool
             e.Graphics.DrawImage(img, m_drawRect);
 
             // While the model reports cursor bands, the loose cursor image is not drawn on top.
-            if (m_daatModel.cursorPointBands.Count > 0)
+            if (m_dataModel.cursorPointBands.Count > 0)
             {
                 return;
             }
@@ -851,7 +851,7 @@ namespace MaterialEstimateTool
             Rectangle intersectArea = Rectangle.Intersect(effectiveArea, m_drawRect);
             if (intersectArea.Contains(imgPoint))
             {
-                Image cursorImg = m_daatModel.cursorImage;
+                Image cursorImg = m_dataModel.cursorImage;
                 // The cursor image is scaled by the same factor as the photo and centered on the
                 // mouse so it keeps its size in image pixels.
                 double scale = (double)m_drawRect.Width / img.Width;

@@ -96,7 +96,7 @@ namespace MaterialEstimateTool.Tests
 
         public ImageDataModel Model
         {
-            get { return (ImageDataModel)typeof(Form1).GetField("m_daatModel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this); }
+            get { return (ImageDataModel)typeof(Form1).GetField("m_dataModel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this); }
         }
 
         /// <summary>
