@@ -127,7 +127,7 @@ namespace MaterialEstimateTool
         /// ファイルを閉じられるか判定する
         /// </summary>
         /// <returns>true：閉じられる、false：閉じられない</returns>
-        protected bool ClosedChck()
+        protected bool ClosedCheck()
         {
             // Closing needs confirmation only when the model reports unsaved edits.
             if (!m_dataModel.IsEditing)
@@ -327,11 +327,11 @@ namespace MaterialEstimateTool
             // Shifting the rectangle by the size change times the cursor's fractional position
             // keeps the image pixel under the cursor fixed on screen. Example: width 1000 to 1250
             // with the cursor at x=400 gives a rate of 0.4 and a shift of -100.
-            Size benSize = beforeRect.Size - m_drawRect.Size;
-            double widhtRate = (double)scalePoint.X / (double)beforeRect.Width;
+            Size sizeChange = beforeRect.Size - m_drawRect.Size;
+            double widthRate = (double)scalePoint.X / (double)beforeRect.Width;
             double heightRate = (double)scalePoint.Y / (double)beforeRect.Height;
-            m_drawRect.X += (int)Math.Round(benSize.Width * widhtRate);
-            m_drawRect.Y += (int)Math.Round(benSize.Height * heightRate);
+            m_drawRect.X += (int)Math.Round(sizeChange.Width * widthRate);
+            m_drawRect.Y += (int)Math.Round(sizeChange.Height * heightRate);
         }
 
         /// <summary>
@@ -388,7 +388,7 @@ namespace MaterialEstimateTool
 
         private void ToolStripMenuItemOpen_Click(object sender, EventArgs e)
         {
-            bool ret = ClosedChck();
+            bool ret = ClosedCheck();
             if (!ret)
             {
                 return;
@@ -410,7 +410,7 @@ namespace MaterialEstimateTool
 
         private void ToolStripMenuItemClose_Click(object sender, EventArgs e)
         {
-            bool ret = ClosedChck();
+            bool ret = ClosedCheck();
             if (!ret)
             {
                 return;
@@ -601,7 +601,7 @@ namespace MaterialEstimateTool
                 return;
             }
 
-            bool ret = ClosedChck();
+            bool ret = ClosedCheck();
             if (!ret)
             {
                 return;

@@ -30,9 +30,9 @@ namespace MaterialEstimateTool
         {
             Dispose(false);
         }
-        protected virtual void Dispose(bool disposeing)
+        protected virtual void Dispose(bool disposing)
         {
-            if (disposeing)
+            if (disposing)
             {
                 if (m_image != null)
                 {
