@@ -102,10 +102,10 @@ namespace MaterialEstimateTool
             {
                 // treeKind indexes settingList in constructor order and area indexes that species'
                 // regions, so both must stay within the lists built above.
-                area _caliculation = settingList[Properties.Settings.Default.treeKind].areas[Properties.Settings.Default.area];
+                area _area = settingList[Properties.Settings.Default.treeKind].areas[Properties.Settings.Default.area];
                 // Coefficient formula def1 + def2 × G × H; with def1 15.8, def2 0.483, G 24 and H
                 // 20 this gives 15.8 + 231.84 = 247.64.
-                haTotalMaterial1 = _caliculation.def1 + _caliculation.def2 * haTotalSectionalArea * Properties.Settings.Default.averageHeight;
+                haTotalMaterial1 = _area.def1 + _area.def2 * haTotalSectionalArea * Properties.Settings.Default.averageHeight;
             }
 
             //材積の計算 樹高と胸高係数による計算式

@@ -474,25 +474,25 @@ namespace MaterialEstimateTool
                 {
                     // Each band is one clicked tree; a half tree adds 0.5, so for example three
                     // full trees and two half trees give 4.
-                    double sheets = 0;
+                    double treeCount = 0;
                     foreach (Band item in m_dataModel.bandsAll)
                     {
                         if (item.isHarf)
                         {  // 半樹木の場合
-                            sheets += 0.5;
+                            treeCount += 0.5;
                         }
                         else
                         {
-                            sheets += 1.0;
+                            treeCount += 1.0;
                         }
                     }
 
                     // 推定の計算
-                    sw.Write(String.Format("本数 , {0}\n", sheets));
+                    sw.Write(String.Format("本数 , {0}\n", treeCount));
                     // The status bar reuses this same Calculation instance, so after an export it
                     // holds the figures computed here, which match what calculation() last showed
                     // because both sum the same bandsAll.
-                    calc.calc(sheets);
+                    calc.calc(treeCount);
 
                     // -1 is the value checked here as meaning no result for this figure; those
                     // rows are written with a dash instead of a number so that the row order in
@@ -765,23 +765,23 @@ namespace MaterialEstimateTool
         private void calculation() {
             toolStripStatusLabel1.Text = "";
 
-            double sheets = 0;
+            double treeCount = 0;
             foreach (Band item in m_dataModel.bandsAll) {
                 if (item.isHarf)
                 {  // 半樹木の場合
-                    sheets += 0.5;
+                    treeCount += 0.5;
                 }
                 else
                 {
-                    sheets += 1.0;
+                    treeCount += 1.0;
                 }
             }
 
             // With no trees the status bar stays blank rather than showing zero totals.
-            if (sheets > 0) {
-                calc.calc(sheets);
+            if (treeCount > 0) {
+                calc.calc(treeCount);
 
-                 toolStripStatusLabel1.Text = String.Format("  本数：{0}(本)",  sheets);
+                 toolStripStatusLabel1.Text = String.Format("  本数：{0}(本)",  treeCount);
                  if (calc.haTotalSectionalArea != -1)
                  {
                      toolStripStatusLabel1.Text += String.Format("    胸高断面積合計：{0}(m2/ha)", calc.haTotalSectionalArea);
