@@ -79,9 +79,7 @@ namespace MaterialEstimateTool
         /// <param name="filePath">開くファイルのパス</param>
         protected void LoadImageFile(string filePath)
         {
-            bool ret;
-            ret = m_dataModel.LoadImage(filePath);
-            if (!ret)
+            if (!m_dataModel.LoadImage(filePath))
             {
                 return;
             }
@@ -328,8 +326,8 @@ namespace MaterialEstimateTool
             // keeps the image pixel under the cursor fixed on screen. Example: width 1000 to 1250
             // with the cursor at x=400 gives a rate of 0.4 and a shift of -100.
             Size sizeChange = beforeRect.Size - m_drawRect.Size;
-            double widthRate = (double)scalePoint.X / (double)beforeRect.Width;
-            double heightRate = (double)scalePoint.Y / (double)beforeRect.Height;
+            double widthRate = (double)scalePoint.X / beforeRect.Width;
+            double heightRate = (double)scalePoint.Y / beforeRect.Height;
             m_drawRect.X += (int)Math.Round(sizeChange.Width * widthRate);
             m_drawRect.Y += (int)Math.Round(sizeChange.Height * heightRate);
         }
@@ -388,8 +386,7 @@ namespace MaterialEstimateTool
 
         private void ToolStripMenuItemOpen_Click(object sender, EventArgs e)
         {
-            bool ret = ClosedCheck();
-            if (!ret)
+            if (!ClosedCheck())
             {
                 return;
             }
@@ -410,8 +407,7 @@ namespace MaterialEstimateTool
 
         private void ToolStripMenuItemClose_Click(object sender, EventArgs e)
         {
-            bool ret = ClosedCheck();
-            if (!ret)
+            if (!ClosedCheck())
             {
                 return;
             }
@@ -601,8 +597,7 @@ namespace MaterialEstimateTool
                 return;
             }
 
-            bool ret = ClosedCheck();
-            if (!ret)
+            if (!ClosedCheck())
             {
                 return;
             }

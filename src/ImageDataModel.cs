@@ -336,12 +336,7 @@ namespace MaterialEstimateTool
         #region Bitmap
         private Pen BuildBandPen()
         {
-            Color smpColor = Properties.Settings.Default.bandFixColor;
-            float smpPenSize = Properties.Settings.Default.bandLineWidth;
-
-            Pen pen = new Pen(smpColor, smpPenSize);
-            
-            return pen;
+            return new Pen(Properties.Settings.Default.bandFixColor, Properties.Settings.Default.bandLineWidth);
         }
         private Image BuildCursorImage(bool isHarf)
         {
