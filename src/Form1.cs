@@ -756,7 +756,7 @@ namespace MaterialEstimateTool
             }
         }
 
-        // (※追加)計算処理
+        // 計算処理
         private void calculation() {
             toolStripStatusLabel1.Text = "";
 
